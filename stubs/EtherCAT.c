@@ -189,7 +189,6 @@ int EtherCATInit(const char *name)
             values[d * NROWS + r] = dict[r].value;
         }
         values[d * NROWS + findrow(d + 1, 0x1018, 2)] = productcode(d + 1);
-        values[d * NROWS + findrow(d + 1, 0x1018, 4)] = 1000 + d + 1;
     }
     return drives;
 }
