@@ -1313,6 +1313,7 @@ namespace EcatDemoProj.code
         {
             string[] idxstr = null;
             string str = "";
+            StreamReader fs = null;
             Form1.form1.Cursor = Cursors.WaitCursor;
             try
             {
@@ -1322,7 +1323,7 @@ namespace EcatDemoProj.code
                     Form1.form1.Cursor = Cursors.Default;
                     return -1;
                 }
-                var fs = new StreamReader(path, System.Text.Encoding.Default);
+                fs = new StreamReader(path, System.Text.Encoding.Default);
                 string[] slaveinf = currentnodestr.Split(new char[] { '-' });
                 int[] tmpvalue = new int[5];
                 while ((str = fs.ReadLine()) != null)
@@ -1359,6 +1360,11 @@ namespace EcatDemoProj.code
                      * Value:xxx
                      * dataType:x*/
 
+                    //值为占位的"---"（未读到）时不写
+                    if (tempvalue[3] == "---")
+                    {
+                        continue;
+                    }
                     short temp_index = Convert.ToInt16(tempvalue[0].ToUpper(), 16);
                     Int16 temp_subindex = Convert.ToInt16(tempvalue[1].ToUpper(), 10);
                     idxstr = tempvalue[3].Split(new char[] { '(' });
@@ -1378,6 +1384,10 @@ namespace EcatDemoProj.code
             }
             catch (Exception e)
             {
+                if (fs != null)
+                {
+                    fs.Close();
+                }
                 Form1.form1.Cursor = Cursors.Default;
                 return -1;
             }
