@@ -98,7 +98,7 @@ namespace EcatDemoProj
         }
 
         // 按当前语言打印信息
-        private void MsgPrint(string chs, string cht, string en)
+        internal void MsgPrint(string chs, string cht, string en)
         {
             MsgTextbox.Text += new string[] { chs, cht, en }[UserContrlHandle.Language] + "\r\n";
         }
