@@ -72,39 +72,39 @@ namespace EcatDemoProj.code
             int wrdatalen = 0;
             if (EcatRW.EcatRWHandle.rdbit1.Checked)
             {
-                wrdatalen = 1;
+                wrdatalen = (int)DATATYPE.ECT_BOOLEAN;
             }
             else if (EcatRW.EcatRWHandle.rdbit8.Checked)
             {
                 if (EcatRW.EcatRWHandle.Dectbx.Text.Contains("-"))
                 {
-                    wrdatalen = 2;
+                    wrdatalen = (int)DATATYPE.ECT_INTEGER8;
                 }
                 else
                 {
-                    wrdatalen = 5;
+                    wrdatalen = (int)DATATYPE.ECT_UNSIGNED8;
                 }
             }
             else if (EcatRW.EcatRWHandle.rdbit16.Checked)
             {
                 if (EcatRW.EcatRWHandle.Dectbx.Text.Contains("-"))
                 {
-                    wrdatalen = 3;
+                    wrdatalen = (int)DATATYPE.ECT_INTEGER16;
                 }
                 else
                 {
-                    wrdatalen = 6;
+                    wrdatalen = (int)DATATYPE.ECT_UNSIGNED16;
                 }
             }
             else if (EcatRW.EcatRWHandle.rdbit32.Checked)
             {
                 if (EcatRW.EcatRWHandle.Dectbx.Text.Contains("-"))
                 {
-                    wrdatalen = 4;
+                    wrdatalen = (int)DATATYPE.ECT_INTEGER32;
                 }
                 else
                 {
-                    wrdatalen = 7;
+                    wrdatalen = (int)DATATYPE.ECT_UNSIGNED32;
                 }
 
             }
@@ -121,7 +121,7 @@ namespace EcatDemoProj.code
                     EcatRW.EcatRWHandle.rdbit8.Enabled = false;
                     EcatRW.EcatRWHandle.rdbit16.Enabled = false;
                     EcatRW.EcatRWHandle.rdbit32.Enabled = false;
-                    datatype = 1;
+                    datatype = (int)DATATYPE.ECT_BOOLEAN;
                     break;
                 case (int)DATATYPE.ECT_INTEGER8:
                     EcatRW.EcatRWHandle.rdbit1.Enabled = false;
@@ -129,7 +129,7 @@ namespace EcatDemoProj.code
                     EcatRW.EcatRWHandle.rdbit8.Checked = true;
                     EcatRW.EcatRWHandle.rdbit16.Enabled = false;
                     EcatRW.EcatRWHandle.rdbit32.Enabled = false;
-                    datatype = 2;
+                    datatype = (int)DATATYPE.ECT_INTEGER8;
                     break;
                 case (int)DATATYPE.ECT_INTEGER16:
                     EcatRW.EcatRWHandle.rdbit1.Enabled = false;
@@ -137,7 +137,7 @@ namespace EcatDemoProj.code
                     EcatRW.EcatRWHandle.rdbit16.Enabled = true;
                     EcatRW.EcatRWHandle.rdbit16.Checked = true;
                     EcatRW.EcatRWHandle.rdbit32.Enabled = false;
-                    datatype = 3;
+                    datatype = (int)DATATYPE.ECT_INTEGER16;
                     break;
                 case (int)DATATYPE.ECT_INTEGER32:
                     EcatRW.EcatRWHandle.rdbit1.Enabled = false;
@@ -145,7 +145,7 @@ namespace EcatDemoProj.code
                     EcatRW.EcatRWHandle.rdbit16.Enabled = false;
                     EcatRW.EcatRWHandle.rdbit32.Enabled = true;
                     EcatRW.EcatRWHandle.rdbit32.Checked = true;
-                    datatype = 4;
+                    datatype = (int)DATATYPE.ECT_INTEGER32;
                     break;
                 case (int)DATATYPE.ECT_UNSIGNED8:
                     EcatRW.EcatRWHandle.rdbit1.Enabled = false;
@@ -153,7 +153,7 @@ namespace EcatDemoProj.code
                     EcatRW.EcatRWHandle.rdbit8.Checked = true;
                     EcatRW.EcatRWHandle.rdbit16.Enabled = false;
                     EcatRW.EcatRWHandle.rdbit32.Enabled = false;
-                    datatype = 5;
+                    datatype = (int)DATATYPE.ECT_UNSIGNED8;
                     break;
                 case (int)DATATYPE.ECT_UNSIGNED16:
                     EcatRW.EcatRWHandle.rdbit1.Enabled = false;
@@ -161,7 +161,7 @@ namespace EcatDemoProj.code
                     EcatRW.EcatRWHandle.rdbit16.Enabled = true;
                     EcatRW.EcatRWHandle.rdbit16.Checked = true;
                     EcatRW.EcatRWHandle.rdbit32.Enabled = false;
-                    datatype = 6;
+                    datatype = (int)DATATYPE.ECT_UNSIGNED16;
                     break;
                 case (int)DATATYPE.ECT_UNSIGNED32:
                     EcatRW.EcatRWHandle.rdbit1.Enabled = false;
@@ -169,7 +169,7 @@ namespace EcatDemoProj.code
                     EcatRW.EcatRWHandle.rdbit16.Enabled = false;
                     EcatRW.EcatRWHandle.rdbit32.Checked = true;
                     EcatRW.EcatRWHandle.rdbit32.Enabled = true;
-                    datatype = 7;
+                    datatype = (int)DATATYPE.ECT_UNSIGNED32;
                     break;
                 case (int)DATATYPE.ECT_OCTET_STRING:
                 default:
@@ -1378,7 +1378,7 @@ namespace EcatDemoProj.code
                 fs.Close();
                 //数据加载完成，控制驱动器保存所有数据
                 tmpvalue[0] = 0x0001;
-                WriteSDO(currentslave, 0x1010, 1, tmpvalue,6, 0);
+                WriteSDO(currentslave, 0x1010, 1, tmpvalue,(int)DATATYPE.ECT_UNSIGNED16, 0);
                 Form1.form1.Cursor = Cursors.Default;
                 return 0;
             }
