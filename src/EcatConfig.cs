@@ -534,7 +534,7 @@ namespace EcatDemoProj.code
                             }
                             else
                             {
-                                if ((treemain.Items[tempno - 1]).BackColor == Color.FromArgb(187, 255, 255))
+                                if (treemain.Items[tempno - 1].BackColor == Color.FromArgb(187, 255, 255))
                                 {
                                     index_value = 0;
                                 }
@@ -562,7 +562,7 @@ namespace EcatDemoProj.code
                     }
                     else
                     {
-                        if (((treemain.Items[sublen - 1])).BackColor == Color.FromArgb(187, 255, 255))
+                        if (treemain.Items[sublen - 1].BackColor == Color.FromArgb(187, 255, 255))
                         {
                             index_value = 0;
                         }
@@ -1475,7 +1475,7 @@ namespace EcatDemoProj.code
         {
             if (value != null)
             {
-                Form1.form1.MsgTextbox.Text += DateTime.Now.ToLongTimeString().ToString() + ":" + currentnodestr
+                Form1.form1.MsgTextbox.Text += DateTime.Now.ToLongTimeString() + ":" + currentnodestr
                          + ":" + "Index=" + Convert.ToString(Index, 16).ToUpper()
                          + "\t"
                          + "subIndex=" + subIndex.ToString()
@@ -1487,7 +1487,7 @@ namespace EcatDemoProj.code
             }
             else
             {
-                 Form1.form1.MsgTextbox.Text += DateTime.Now.ToLongTimeString().ToString() + ":" + currentnodestr
+                 Form1.form1.MsgTextbox.Text += DateTime.Now.ToLongTimeString() + ":" + currentnodestr
                         + ":" + "Index=" + Convert.ToString(Index, 16).ToUpper()
                         + "\t"
                         + "subIndex=" + subIndex.ToString()
