@@ -630,7 +630,7 @@ namespace EcatDemoProj.code
                             }
                         case "2002":
                             {
-                                Form1.form1.textBox_ldleTime.Text = Regex.Replace(sdoconfig[j].value[0], "(.*\\()(.*)(\\).*)", "$2");
+                                Form1.form1.textBox_idleTime.Text = Regex.Replace(sdoconfig[j].value[0], "(.*\\()(.*)(\\).*)", "$2");
                                 break;
                             }
                         case "2003":
@@ -876,7 +876,7 @@ namespace EcatDemoProj.code
                             }
                         case "2022":
                             {
-                                Form1.form1.textBox_traeErrorLimit.Text = Regex.Replace(sdoconfig[j].value[0], "(.*\\()(.*)(\\).*)", "$2");
+                                Form1.form1.textBox_trackingErrorLimit.Text = Regex.Replace(sdoconfig[j].value[0], "(.*\\()(.*)(\\).*)", "$2");
                                 break;
                             }
                         case "2023":

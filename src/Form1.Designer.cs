@@ -46,7 +46,7 @@ namespace EcatDemoProj
             this.label2 = new System.Windows.Forms.Label();
             this.textBox_resolution = new System.Windows.Forms.TextBox();
             this.label3 = new System.Windows.Forms.Label();
-            this.textBox_ldleTime = new System.Windows.Forms.TextBox();
+            this.textBox_idleTime = new System.Windows.Forms.TextBox();
             this.label4 = new System.Windows.Forms.Label();
             this.textBox_idleCurrentPercent = new System.Windows.Forms.TextBox();
             this.label5 = new System.Windows.Forms.Label();
@@ -108,7 +108,7 @@ namespace EcatDemoProj
             this.label33 = new System.Windows.Forms.Label();
             this.textBox_encoderResolution = new System.Windows.Forms.TextBox();
             this.label34 = new System.Windows.Forms.Label();
-            this.textBox_traeErrorLimit = new System.Windows.Forms.TextBox();
+            this.textBox_trackingErrorLimit = new System.Windows.Forms.TextBox();
             this.label35 = new System.Windows.Forms.Label();
             this.textBox4 = new System.Windows.Forms.TextBox();
             this.label36 = new System.Windows.Forms.Label();
@@ -227,7 +227,7 @@ namespace EcatDemoProj
             this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Controls.AddRange(new System.Windows.Forms.Control[] {
                 this.label1, this.textBox_peakCurrent, this.label2, this.textBox_resolution,
-                this.label3, this.textBox_ldleTime, this.label4, this.textBox_idleCurrentPercent,
+                this.label3, this.textBox_idleTime, this.label4, this.textBox_idleCurrentPercent,
                 this.label5, this.comboBox14, this.label6, this.comboBox15,
                 this.label7, this.button14, this.label8, this.button15,
                 this.label9, this.comboBox4, this.label10, this.comboBox5,
@@ -242,7 +242,7 @@ namespace EcatDemoProj
                 this.label27, this.comboBox1, this.label28, this.textBox3,
                 this.label29, this.textBox2, this.label30, this.textBox1,
                 this.label31, this.checkBox_invertDirection, this.label32, this.comboBox_controlMode,
-                this.label33, this.textBox_encoderResolution, this.label34, this.textBox_traeErrorLimit,
+                this.label33, this.textBox_encoderResolution, this.label34, this.textBox_trackingErrorLimit,
                 this.label35, this.textBox4, this.label36, this.textBox5,
                 this.label37, this.textBox6, this.label38, this.textBox7,
                 this.label39, this.textBox8, this.label40, this.comboBox_inposMode,
@@ -266,7 +266,7 @@ namespace EcatDemoProj
             this.textBox_resolution.ReadOnly = true;
             this.label3.AutoSize = true;
             this.label3.Text = "2002 Idle time";
-            this.textBox_ldleTime.ReadOnly = true;
+            this.textBox_idleTime.ReadOnly = true;
             this.label4.AutoSize = true;
             this.label4.Text = "2003 Idle current percent";
             this.textBox_idleCurrentPercent.ReadOnly = true;
@@ -378,7 +378,7 @@ namespace EcatDemoProj
             this.textBox_encoderResolution.ReadOnly = true;
             this.label34.AutoSize = true;
             this.label34.Text = "2022 Tracking error limit";
-            this.textBox_traeErrorLimit.ReadOnly = true;
+            this.textBox_trackingErrorLimit.ReadOnly = true;
             this.label35.AutoSize = true;
             this.label35.Text = "2023:1 High speed";
             this.textBox4.ReadOnly = true;
@@ -522,7 +522,7 @@ namespace EcatDemoProj
         private System.Windows.Forms.Label label2;
         public System.Windows.Forms.TextBox textBox_resolution;
         private System.Windows.Forms.Label label3;
-        public System.Windows.Forms.TextBox textBox_ldleTime;
+        public System.Windows.Forms.TextBox textBox_idleTime;
         private System.Windows.Forms.Label label4;
         public System.Windows.Forms.TextBox textBox_idleCurrentPercent;
         private System.Windows.Forms.Label label5;
@@ -584,7 +584,7 @@ namespace EcatDemoProj
         private System.Windows.Forms.Label label33;
         public System.Windows.Forms.TextBox textBox_encoderResolution;
         private System.Windows.Forms.Label label34;
-        public System.Windows.Forms.TextBox textBox_traeErrorLimit;
+        public System.Windows.Forms.TextBox textBox_trackingErrorLimit;
         private System.Windows.Forms.Label label35;
         public System.Windows.Forms.TextBox textBox4;
         private System.Windows.Forms.Label label36;
